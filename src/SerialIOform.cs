@@ -67,8 +67,8 @@ namespace SerialIO
                 IOport.DtrEnable = DTRdefault;
                 SerialPortComboBox.Items.Clear();
                 SerialPortComboBox.Items.AddRange(PortNames);
-                SerialPortComboBox.SelectedIndex = 0;
                 MessagesLabel.Text = "";
+                SerialPortComboBox.SelectedIndex = 0;
                 StartButton.Text = "Start";
             }
             else

@@ -1,0 +1,286 @@
+using System;
+using System.IO;
+using System.IO.Ports;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+namespace SerialIO.Tests
+{
+    // Each test drives a real SerialIOform on the desktop of stubs/desktop, inside stubs/serial-port: its
+    // private /dev holds the ports /dev/ttyUSB0 and /dev/ttyUSB1, whose modem lines are the files of the
+    // folder SERIAL_LINES, and ALSA's default device appends the sound played to SOUND_FILE.
+    public class SerialIOformTests
+    {
+        static readonly string Lines = Environment.GetEnvironmentVariable("SERIAL_LINES");
+        static readonly string SoundFile = Environment.GetEnvironmentVariable("SOUND_FILE");
+        const string BadPort = "/dev/ttyUSB9";   // a plain file, no terminal: opening it fails
+        const long AsteriskBytes = 13000, BeepBytes = 8616;   // Mono's sounds, as raw bytes in SOUND_FILE
+
+        static T Find<T>(Form form, string name) where T : Control => (T)form.Controls.Find(name, true).Single();
+
+        static bool PortOpen(Form form) => ((SerialPort)Private(form, "IOport")).IsOpen;
+
+        static object Private(Form form, string name) =>
+            typeof(SerialIOform).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+
+        static void Tick(Form form) => typeof(SerialIOform)
+            .GetMethod("DoItNow_Tick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+
+        static bool LineOn(string line) => File.Exists(Path.Combine(Lines, line));
+
+        static void SetLine(string line, bool on)
+        {
+            if (on) File.Create(Path.Combine(Lines, line)).Dispose(); else File.Delete(Path.Combine(Lines, line));
+        }
+
+        static bool Pump(Func<bool> done, int milliseconds)
+        {
+            for (var waited = 0; !done() && waited < milliseconds; waited += 20)
+            {
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+            return done();
+        }
+
+        static void Start(Form form)
+        {
+            var button = Find<Button>(form, "StartButton");
+            button.PerformClick();
+            Assert.Equal("Stop", button.Text);
+        }
+
+        static void Select(Form form, string port)
+        {
+            var ports = Find<ComboBox>(form, "SerialPortComboBox");
+            ports.SelectedIndex = ports.Items.IndexOf(port);
+        }
+
+        // The bytes that one tick plays into SOUND_FILE. ALSA's file plugin keeps back the end of a sound
+        // until the device is closed, which Mono leaves to the device's finalizer: so collect while waiting.
+        static long Played(Form form, long expected)
+        {
+            var before = new FileInfo(SoundFile).Length;
+            Tick(form);
+            long played = 0;
+            for (var waited = 0; played < Math.Max(expected, 1) && waited < 1500; waited += 100)
+            {
+                Thread.Sleep(100);
+                GC.Collect();
+                GC.WaitForPendingFinalizers();
+                played = new FileInfo(SoundFile).Length - before;
+            }
+            return played;
+        }
+
+        static void WithForm(Action<SerialIOform> test)
+        {
+            Assert.False(File.Exists("/dev/ttyS0"), "run the tests inside stubs/serial-port");
+            foreach (var line in new[] { "DCD", "DSR", "DTR", "RTS" }) SetLine(line, false);
+            File.AppendAllText(SoundFile, "");
+            var form = new SerialIOform();
+            try
+            {
+                form.Show();
+                Assert.True(Pump(() => Form.ActiveForm == form, 5000));
+                test(form);
+            }
+            finally
+            {
+                ((System.Windows.Forms.Timer)Private(form, "DoItNow")).Stop();
+                ((SerialPort)Private(form, "IOport")).Close();
+                form.Dispose();
+            }
+        }
+
+        static void WithBadPort(Action<SerialIOform> test)
+        {
+            File.WriteAllText(BadPort, "");
+            try { WithForm(test); }
+            finally { File.Delete(BadPort); }
+        }
+
+        static void WithoutPorts(Action test)
+        {
+            File.Move("/dev/ttyUSB0", "/dev/hiddenUSB0");
+            File.Move("/dev/ttyUSB1", "/dev/hiddenUSB1");
+            try { test(); }
+            finally
+            {
+                if (File.Exists("/dev/hiddenUSB0")) File.Move("/dev/hiddenUSB0", "/dev/ttyUSB0");
+                File.Move("/dev/hiddenUSB1", "/dev/ttyUSB1");
+            }
+        }
+
+        [Fact]
+        public void StartOpensTheWindowListingThePortsWithTheFirstProbed()
+        {
+            WithForm(form =>
+            {
+                var ports = Find<ComboBox>(form, "SerialPortComboBox");
+                Assert.Equal("Serial I/O", form.Text);
+                Assert.Equal(new[] { "/dev/ttyUSB0", "/dev/ttyUSB1" }, ports.Items.Cast<string>().OrderBy(p => p));
+                Assert.Equal(0, ports.SelectedIndex);
+                Assert.Equal("", Find<Label>(form, "MessagesLabel").Text);
+                Assert.Equal("Start", Find<Button>(form, "StartButton").Text);
+            });
+        }
+
+        [Fact]
+        public void StartShowsWhenTheFirstPortCannotBeOpened()
+        {
+            WithoutPorts(() => WithBadPort(form =>
+            {
+                Assert.Equal(new[] { BadPort }, Find<ComboBox>(form, "SerialPortComboBox").Items.Cast<string>());
+                Assert.Equal("Error opening Port", Find<Label>(form, "MessagesLabel").Text);
+            }));
+        }
+
+        [Fact]
+        public void NoPortAsksForRefreshWhichListsThePortOnceThere()
+        {
+            WithoutPorts(() => WithForm(form =>
+            {
+                var button = Find<Button>(form, "StartButton");
+                var message = Find<Label>(form, "MessagesLabel");
+                Assert.Equal("No ports found! Connect & press Refresh", message.Text);
+                Assert.Equal("Refresh", button.Text);
+                Assert.Empty(Find<ComboBox>(form, "SerialPortComboBox").Items);
+
+                File.Move("/dev/hiddenUSB0", "/dev/ttyUSB0");
+                button.PerformClick();
+                Assert.Equal(new[] { "/dev/ttyUSB0" }, Find<ComboBox>(form, "SerialPortComboBox").Items.Cast<string>());
+                Assert.Equal("", message.Text);
+                Assert.Equal("Start", button.Text);
+            }));
+        }
+
+        [Fact]
+        public void ChoosingAPortProbesIt()
+        {
+            WithBadPort(form =>
+            {
+                var message = Find<Label>(form, "MessagesLabel");
+                Select(form, "/dev/ttyUSB0");
+                Select(form, BadPort);
+                Assert.Equal("Error opening Port", message.Text);
+                Select(form, "/dev/ttyUSB0");
+                Assert.Equal("", message.Text);
+                Assert.False(PortOpen(form));
+            });
+        }
+
+        [Fact]
+        public void StartPollsTheOpenPortUntilStopAndStaysAtStartOnAPortThatCannotBeOpened()
+        {
+            WithBadPort(form =>
+            {
+                var button = Find<Button>(form, "StartButton");
+                var message = Find<Label>(form, "MessagesLabel");
+                var dcd = Find<CheckBox>(form, "DCDcheckBox");
+                Select(form, BadPort);
+                message.Text = "";
+                button.PerformClick();
+                Assert.Equal("Error opening Port", message.Text);
+                Assert.Equal("Start", button.Text);
+                Assert.False(((System.Windows.Forms.Timer)Private(form, "DoItNow")).Enabled);
+
+                Select(form, "/dev/ttyUSB0");
+                Start(form);
+                SetLine("DCD", true);
+                Assert.True(Pump(() => dcd.Checked, 1500));
+
+                button.PerformClick();
+                Assert.Equal("Start", button.Text);
+                Assert.False(PortOpen(form));
+                SetLine("DCD", false);
+                Assert.False(Pump(() => !dcd.Checked, 1500));
+            });
+        }
+
+        [Fact]
+        public void EachTickShowsTheInputLines()
+        {
+            WithForm(form =>
+            {
+                var dcd = Find<CheckBox>(form, "DCDcheckBox");
+                var dsr = Find<CheckBox>(form, "DSRcheckBox");
+                Start(form);
+                SetLine("DCD", true);
+                Tick(form);
+                Assert.True(dcd.Checked);
+                Assert.False(dsr.Checked);
+
+                SetLine("DCD", false);
+                SetLine("DSR", true);
+                Tick(form);
+                Assert.False(dcd.Checked);
+                Assert.True(dsr.Checked);
+            });
+        }
+
+        [Fact]
+        public void EachTickBeepsForALineThatIsOnWithItsBeepBox()
+        {
+            WithForm(form =>
+            {
+                var dcdBeep = Find<CheckBox>(form, "DCDbeepCheckBox");
+                var dsrBeep = Find<CheckBox>(form, "DSRbeepCheckBox");
+                Start(form);
+                SetLine("DCD", true);
+                SetLine("DSR", true);
+                Assert.Equal(0, Played(form, 0));
+
+                dcdBeep.Checked = true;
+                Assert.Equal(AsteriskBytes, Played(form, AsteriskBytes));
+
+                dcdBeep.Checked = false;
+                dsrBeep.Checked = true;
+                Assert.Equal(BeepBytes, Played(form, BeepBytes));
+
+                SetLine("DSR", false);
+                Assert.Equal(0, Played(form, 0));
+            });
+        }
+
+        [Fact]
+        public void EachTickSetsTheOutputLinesFromTheirBoxesAndBlinks()
+        {
+            WithForm(form =>
+            {
+                var dtr = Find<CheckBox>(form, "DTRcheckBox");
+                var rts = Find<CheckBox>(form, "RTScheckBox");
+                Start(form);
+                dtr.Checked = true;
+                Tick(form);
+                Assert.True(LineOn("DTR"));
+                Assert.False(LineOn("RTS"));
+
+                dtr.Checked = false;
+                Find<CheckBox>(form, "RTSblinkCheckBox").Checked = true;
+                Tick(form);
+                Assert.False(LineOn("DTR"));
+                Assert.True(rts.Checked);
+                Assert.True(LineOn("RTS"));
+                Tick(form);
+                Assert.False(rts.Checked);
+                Assert.False(LineOn("RTS"));
+            });
+        }
+
+        [Fact]
+        public void CancelClosesThePortAndTheWindow()
+        {
+            WithForm(form =>
+            {
+                Start(form);
+                Find<Button>(form, "CancelButton").PerformClick();
+                Assert.False(PortOpen(form));
+                Assert.True(form.IsDisposed);
+            });
+        }
+    }
+}
