@@ -21,7 +21,9 @@ namespace SerialIO.Tests
 
         static T Find<T>(Form form, string name) where T : Control => (T)form.Controls.Find(name, true).Single();
 
-        static bool PortOpen(Form form) => ((SerialPort)Private(form, "IOport")).IsOpen;
+        static SerialPort Port(Form form) => (SerialPort)Private(form, "IOport");
+
+        static System.Windows.Forms.Timer Timer(Form form) => (System.Windows.Forms.Timer)Private(form, "DoItNow");
 
         static object Private(Form form, string name) =>
             typeof(SerialIOform).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
@@ -90,8 +92,8 @@ namespace SerialIO.Tests
             }
             finally
             {
-                ((System.Windows.Forms.Timer)Private(form, "DoItNow")).Stop();
-                ((SerialPort)Private(form, "IOport")).Close();
+                Timer(form).Stop();
+                Port(form).Close();
                 form.Dispose();
             }
         }
@@ -169,7 +171,7 @@ namespace SerialIO.Tests
                 Assert.Equal("Error opening Port", message.Text);
                 Select(form, "/dev/ttyUSB0");
                 Assert.Equal("", message.Text);
-                Assert.False(PortOpen(form));
+                Assert.False(Port(form).IsOpen);
             });
         }
 
@@ -186,7 +188,7 @@ namespace SerialIO.Tests
                 button.PerformClick();
                 Assert.Equal("Error opening Port", message.Text);
                 Assert.Equal("Start", button.Text);
-                Assert.False(((System.Windows.Forms.Timer)Private(form, "DoItNow")).Enabled);
+                Assert.False(Timer(form).Enabled);
 
                 Select(form, "/dev/ttyUSB0");
                 Start(form);
@@ -195,7 +197,7 @@ namespace SerialIO.Tests
 
                 button.PerformClick();
                 Assert.Equal("Start", button.Text);
-                Assert.False(PortOpen(form));
+                Assert.False(Port(form).IsOpen);
                 SetLine("DCD", false);
                 Assert.False(Pump(() => !dcd.Checked, 1500));
             });
@@ -278,7 +280,7 @@ namespace SerialIO.Tests
             {
                 Start(form);
                 Find<Button>(form, "CancelButton").PerformClick();
-                Assert.False(PortOpen(form));
+                Assert.False(Port(form).IsOpen);
                 Assert.True(form.IsDisposed);
             });
         }
