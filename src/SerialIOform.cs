@@ -87,8 +87,10 @@ namespace SerialIO
         //  =====Change Port=====
         private void SerialPortComboBox_SelectedIndexChanged(object sender, EventArgs e)
         {
-            // The port is closed before PortName is assigned, since SerialPort refuses a new name
-            // while open.
+            // Choosing a port while polling ends the poll, as Stop does, so Tick only ever runs
+            // against an open port. The port is closed before PortName is assigned, since
+            // SerialPort refuses a new name while open.
+            if (StartButton.Text == "Stop") StartButton_Click(sender, e);
             if (IOport.IsOpen) IOport.Close();
 
             // Runs when SerialIOPortSetup sets SelectedIndex to 0, so the first port is probed at
@@ -215,6 +217,8 @@ namespace SerialIO
         protected override void Dispose(bool disposing){
             if (disposing && (components != null)){
                 components.Dispose();
+                DoItNow.Dispose();
+                IOport.Dispose();
             }
             base.Dispose(disposing);
         }

@@ -4,6 +4,7 @@ using System.IO.Ports;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using Xunit;
 
@@ -62,7 +63,8 @@ namespace SerialIO.Tests
         }
 
         // The bytes that one tick plays into SOUND_FILE. ALSA's file plugin keeps back the end of a sound
-        // until the device is closed, which Mono leaves to the device's finalizer: so collect while waiting.
+        // until the device is closed, which Mono leaves to the device's finalizer: so collect while waiting,
+        // after other work on the thread pool, whose thread that played the sound may still hold its player.
         static long Played(Form form, long expected)
         {
             var before = new FileInfo(SoundFile).Length;
@@ -71,6 +73,7 @@ namespace SerialIO.Tests
             for (var waited = 0; played < Math.Max(expected, 1) && waited < 1500; waited += 100)
             {
                 Thread.Sleep(100);
+                Task.WaitAll(Enumerable.Range(0, 8).Select(_ => Task.Run(() => Thread.Sleep(10))).ToArray());
                 GC.Collect();
                 GC.WaitForPendingFinalizers();
                 played = new FileInfo(SoundFile).Length - before;
@@ -167,8 +170,11 @@ namespace SerialIO.Tests
             {
                 var message = Find<Label>(form, "MessagesLabel");
                 Select(form, "/dev/ttyUSB0");
+                Start(form);
                 Select(form, BadPort);
                 Assert.Equal("Error opening Port", message.Text);
+                Assert.Equal("Start", Find<Button>(form, "StartButton").Text);
+                Assert.False(Timer(form).Enabled);
                 Select(form, "/dev/ttyUSB0");
                 Assert.Equal("", message.Text);
                 Assert.False(Port(form).IsOpen);
