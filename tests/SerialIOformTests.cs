@@ -4,7 +4,6 @@ using System.IO.Ports;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
-using System.Threading.Tasks;
 using System.Windows.Forms;
 using Xunit;
 
@@ -12,13 +11,13 @@ namespace SerialIO.Tests
 {
     // Each test drives a real SerialIOform on the desktop of stubs/desktop, inside stubs/serial-port: its
     // private /dev holds the ports /dev/ttyUSB0 and /dev/ttyUSB1, whose modem lines are the files of the
-    // folder SERIAL_LINES, and ALSA's default device appends the sound played to SOUND_FILE.
+    // folder SERIAL_LINES, and ALSA's default device adds a line to SOUND_FILE for each sound played.
     public class SerialIOformTests
     {
         static readonly string Lines = Environment.GetEnvironmentVariable("SERIAL_LINES");
         static readonly string SoundFile = Environment.GetEnvironmentVariable("SOUND_FILE");
         const string BadPort = "/dev/ttyUSB9";   // a plain file, no terminal: opening it fails
-        const long AsteriskBytes = 13000, BeepBytes = 8616;   // Mono's sounds, as raw bytes in SOUND_FILE
+        const string Asterisk = "8000 Hz 1 ch 16 bit", Beep = "11500 Hz 1 ch 16 bit";   // Mono's sounds in SOUND_FILE
 
         static T Find<T>(Form form, string name) where T : Control => (T)form.Controls.Find(name, true).Single();
 
@@ -62,23 +61,13 @@ namespace SerialIO.Tests
             ports.SelectedIndex = ports.Items.IndexOf(port);
         }
 
-        // The bytes that one tick plays into SOUND_FILE. ALSA's file plugin keeps back the end of a sound
-        // until the device is closed, which Mono leaves to the device's finalizer: so collect while waiting,
-        // after other work on the thread pool, whose thread that played the sound may still hold its player.
-        static long Played(Form form, long expected)
+        // The sounds that one tick starts: the stand-in sound card adds a line to SOUND_FILE for each.
+        static string Played(Form form)
         {
-            var before = new FileInfo(SoundFile).Length;
+            var before = File.ReadAllLines(SoundFile).Length;
             Tick(form);
-            long played = 0;
-            for (var waited = 0; played < Math.Max(expected, 1) && waited < 1500; waited += 100)
-            {
-                Thread.Sleep(100);
-                Task.WaitAll(Enumerable.Range(0, 8).Select(_ => Task.Run(() => Thread.Sleep(10))).ToArray());
-                GC.Collect();
-                GC.WaitForPendingFinalizers();
-                played = new FileInfo(SoundFile).Length - before;
-            }
-            return played;
+            Pump(() => File.ReadAllLines(SoundFile).Length > before, 1000);
+            return string.Join("; ", File.ReadAllLines(SoundFile).Skip(before));
         }
 
         static void WithForm(Action<SerialIOform> test)
@@ -240,17 +229,17 @@ namespace SerialIO.Tests
                 Start(form);
                 SetLine("DCD", true);
                 SetLine("DSR", true);
-                Assert.Equal(0, Played(form, 0));
+                Assert.Equal("", Played(form));
 
                 dcdBeep.Checked = true;
-                Assert.Equal(AsteriskBytes, Played(form, AsteriskBytes));
+                Assert.Equal(Asterisk, Played(form));
 
                 dcdBeep.Checked = false;
                 dsrBeep.Checked = true;
-                Assert.Equal(BeepBytes, Played(form, BeepBytes));
+                Assert.Equal(Beep, Played(form));
 
                 SetLine("DSR", false);
-                Assert.Equal(0, Played(form, 0));
+                Assert.Equal("", Played(form));
             });
         }
 
